@@ -34,12 +34,10 @@ namespace RemoteView
 
         public override void handleGETRequest(HttpProcessor p)
         {
-            String FAVICON = Set.FAVICON;
             
-            String req_str = p.http_url.ToString();
             // Matching is on the whole URL string, so any query string or trailing slash falls
             // through to the start page.
-            switch(req_str)
+            switch(p.http_url)
             {
 
                 // Despite the .jpg path, this returns an HTML page with the image inlined as
@@ -78,7 +76,7 @@ namespace RemoteView
                     p.writeSuccess("text/html");
                     p.outputStream.WriteLine(
                         "<html>" +
-                        FAVICON +
+                        Set.FAVICON +
                         Set.INDEX);
                     break;
             }
