@@ -9,8 +9,6 @@ namespace RemoteView
     public class MyHttpServer : HttpServer
     {
 
-        double gfresh;
-
         private class User32
         {
             [StructLayout(LayoutKind.Sequential)]
@@ -58,11 +56,10 @@ namespace RemoteView
 
                     StringBuilder sB = new StringBuilder(Set.GAUGES);
 
-                    gfresh = Set.refreshratet;
 
                     // Replace changes sB in place, so the discarded ToString result doesn't
-                    // matter. Since gfresh is a double, a rate of 5000 gives 0.5 rather than 0.
-                    sB.Replace("<REFRESHRATE>", (gfresh / 10000).ToString()).
+                    // matter. Dividing by 10000.0, a rate of 5000 gives 0.5 rather than 0.
+                    sB.Replace("<REFRESHRATE>", (Set.refreshratet / 10000.0).ToString()).
                     Replace("<Set.IRPM>", Set.IRPM.ToString()).
                     Replace("<Set.IHP>", Set.IHP.ToString()).
                     Replace("<Set.INM>", Set.INM.ToString()).
